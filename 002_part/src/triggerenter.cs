@@ -1,0 +1,89 @@
+using UnityEngine;
+
+public class triggerenter : MonoBehaviour {
+
+	private int ballcheck;
+	public int totalball ;
+	public GameObject complete;
+	public GameObject[] player;
+
+	private int totalc;
+	public int levelcheck;
+	public GameObject boom;
+	public UnityEngine.UI.Text timetext;
+	public float time = 60.0f;
+	public GameObject gameover;
+	private int win;
+
+
+	void Start(){
+
+		totalc= PlayerPrefs.GetInt("totalclear");
+		win = 1;
+
+	}
+	public void timestop()
+	{
+		win = 2;
+	}
+	public void timeplay()
+	{
+		win = 1;
+	}
+	void Update(){
+	
+		// A win value of 1 runs the countdown, and 2 freezes it.
+		if (win == 1) {
+			time -= Time.deltaTime;
+			// Rounds to hundredths for display, e.g. 59.98333 becomes 59.98.
+			time=Mathf.Round(time*100)/100;
+			timetext.text = "" + time;
+		}
+		if (ballcheck == totalball) {
+
+			complete.SetActive (true);
+			win=2;
+			for(int i=0;i<player.Length;i++){
+			
+				player[i].SetActive(false);
+			
+			}
+
+		}
+
+		if (time <= 0.0f) {
+			win=2;
+			gameover.SetActive(true);
+			totalball=20;
+		
+		}
+
+
+
+	}
+
+	public void OnTriggerEnter(Collider other){
+		if (other.gameObject.tag == "Player") {
+			Instantiate(boom,gameObject.transform.position,transform.rotation);
+			waitforball();
+		}
+	
+	
+	}
+	void waitforball()
+	{
+		gamesave ();
+		ballcheck += 1;
+	
+	}
+	void gamesave()
+	{
+		// This runs on every ball touch, so progress is saved before completion; totalc is read
+		// only at Start.
+		if (totalc <= levelcheck ) {
+			PlayerPrefs.SetInt("totalclear",levelcheck);
+		}	
+
+	}
+
+}
