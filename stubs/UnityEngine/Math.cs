@@ -25,7 +25,6 @@ namespace UnityEngine {
 	// Keeps the turn as Euler angles in degrees, applied about z, then x, then y.
 	public struct Quaternion {
 		public Vector3 eulerAngles;
-		public static Quaternion identity { get { return new Quaternion (); } }
 
 		static void turn (ref float a, ref float b, float degrees) {
 			float r = degrees * (float)Math.PI / 180, c = (float)Math.Cos (r), s = (float)Math.Sin (r);
