@@ -33,22 +33,23 @@ public class gameplay : scene {
 		Assert.Equal ("59.98", level.timetext.text);
 		enter (level);
 		Assert.Equal (new Vector3 (1, 2, 3), GameObject.Find ("boom 1(Clone)").transform.position);
-		Assert.Equal (1, PlayerPrefs.GetInt ("totalclear"));
+		Assert.Equal (0, PlayerPrefs.GetInt ("totalclear"));
 		update (level, 1 / 60f);
 		Assert.False (level.complete.activeSelf);
 		enter (level);
+		Assert.Equal (1, PlayerPrefs.GetInt ("totalclear"));
 		update (level, 1 / 60f);
 		Assert.True (level.complete.activeSelf);
 		Assert.False (player.activeSelf);
-		Assert.Equal ("59.94", level.timetext.text);
+		Assert.Equal ("59.95", level.timetext.text);
 		update (level, 1);
-		Assert.Equal (59.94f, level.time);
+		Assert.Equal (59.95f, level.time, 4);
 	}
 
 	[Fact]
 	public void progress_past_the_level_is_kept () {
 		PlayerPrefs.SetInt ("totalclear", 3);
-		enter (goal (2, 1, make ("player")));
+		enter (goal (1, 1, make ("player")));
 		Assert.Equal (3, PlayerPrefs.GetInt ("totalclear"));
 	}
 
@@ -59,9 +60,10 @@ public class gameplay : scene {
 		update (level, 0.5f);
 		Assert.True (level.gameover.activeSelf);
 		enter (level);
+		Assert.Equal (0, PlayerPrefs.GetInt ("totalclear"));
 		update (level, 0.5f);
 		Assert.False (level.complete.activeSelf);
-		Assert.Equal (-0.2f, level.time);
+		Assert.Equal (-0.2f, level.time, 4);
 	}
 
 	[Fact]

@@ -36,8 +36,7 @@ public class triggerenter : MonoBehaviour {
 		if (win == 1) {
 			time -= Time.deltaTime;
 			// Rounds to hundredths for display, e.g. 59.98333 becomes 59.98.
-			time=Mathf.Round(time*100)/100;
-			timetext.text = "" + time;
+			timetext.text = "" + Mathf.Round(time*100)/100;
 		}
 		if (ballcheck == totalball) {
 
@@ -72,14 +71,14 @@ public class triggerenter : MonoBehaviour {
 	}
 	void waitforball()
 	{
-		gamesave ();
 		ballcheck += 1;
-	
+		if (ballcheck == totalball) {
+			gamesave ();
+		}
 	}
 	void gamesave()
 	{
-		// This runs on every ball touch, so progress is saved before completion; totalc is read
-		// only at Start.
+		// This runs once the last ball is in; totalc is read only at Start.
 		if (totalc <= levelcheck ) {
 			PlayerPrefs.SetInt("totalclear",levelcheck);
 		}	
