@@ -13,27 +13,27 @@ public class triggerenter : MonoBehaviour {
 	public UnityEngine.UI.Text timetext;
 	public float time = 60.0f;
 	public GameObject gameover;
-	private int win;
+	private int timerstate;
 
 
 	void Start(){
 
 		totalc= PlayerPrefs.GetInt("totalclear");
-		win = 1;
+		timerstate = 1;
 
 	}
 	public void timestop()
 	{
-		win = 2;
+		timerstate = 2;
 	}
 	public void timeplay()
 	{
-		win = 1;
+		timerstate = 1;
 	}
 	void Update(){
 	
-		// A win value of 1 runs the countdown, and 2 freezes it.
-		if (win == 1) {
+		// A timerstate of 1 runs the countdown, and 2 freezes it.
+		if (timerstate == 1) {
 			time -= Time.deltaTime;
 			// Rounds to hundredths for display, e.g. 59.98333 becomes 59.98.
 			timetext.text = "" + Mathf.Round(time*100)/100;
@@ -41,7 +41,7 @@ public class triggerenter : MonoBehaviour {
 		if (ballcheck == totalball) {
 
 			complete.SetActive (true);
-			win=2;
+			timerstate=2;
 			for(int i=0;i<player.Length;i++){
 			
 				player[i].SetActive(false);
@@ -51,7 +51,7 @@ public class triggerenter : MonoBehaviour {
 		}
 
 		if (time <= 0.0f) {
-			win=2;
+			timerstate=2;
 			gameover.SetActive(true);
 			totalball=20;
 		
